@@ -58,6 +58,23 @@ namespace mshtml
         [DispId(1014)]
         string cssText { [DispId(1014)][return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1014)][param: In][param: MarshalAs(UnmanagedType.BStr)] set; }
     }
+    [ComImport, Guid("3050F55F-98B5-11CF-BB82-00AA00BDCE0B")]
+    public interface HTMLDocument
+    {
+        [DispId(1067)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IHTMLElement createElement([In, MarshalAs(UnmanagedType.BStr)] string eTag);
+        [DispId(1087)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IHTMLElementCollection getElementsByTagName([In, MarshalAs(UnmanagedType.BStr)] string v);
+    }
+    [ComImport, Guid("3050F5DA-98B5-11CF-BB82-00AA00BDCE0B")]
+    public interface IHTMLDOMNode
+    {
+        [DispId(-2147417039)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IHTMLDOMNode appendChild([In, MarshalAs(UnmanagedType.Interface)] IHTMLDOMNode newChild);
+    }
     #endregion
 
 }
