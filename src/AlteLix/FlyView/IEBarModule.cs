@@ -33,12 +33,11 @@ namespace AlteLix.FlyView
         }
 
         /// <summary>
-        /// Any exception during setup is swallowed, so a failure can leave the bar partly built
-        /// with some handlers unattached.
+        /// Any exception during setup propagates, so construction fails instead of leaving the
+        /// bar partly built with some handlers unattached.
         /// </summary>
         private void InitializeComponent()
         {
-            try
             {
                 this.lblOptions = new System.Windows.Forms.LinkLabel();
                 this.lblAbout = new System.Windows.Forms.LinkLabel();
@@ -93,7 +92,6 @@ namespace AlteLix.FlyView
                 this.PerformLayout();
 
             }
-            catch { }
 
 
         }
@@ -125,14 +123,9 @@ namespace AlteLix.FlyView
         [ComRegisterFunction()]
         public static void RegisterIEBarModule(Type t)
         {
-            try
-            {
-                // Runs during COM registration of the assembly; a failure is swallowed, so
-                // registration can appear to succeed without the bar being registered.
-                ADXIEBarModule.RegisterIEBarModuleInternal(t);
-            }
-            catch { }
-
+            // Runs during COM registration of the assembly; a failure propagates, so
+            // registration fails instead of appearing to succeed.
+            ADXIEBarModule.RegisterIEBarModuleInternal(t);
         }
         /// <summary>
         ///   Unregisters the explorer bar object
@@ -206,8 +199,8 @@ namespace AlteLix.FlyView
             try
             {
                 // Modal on the bar, so the browser waits until the dialog is closed.
-                frmOptions f = new frmOptions();
-                f.ShowDialog(this); 
+                using (frmOptions f = new frmOptions())
+                    f.ShowDialog(this);
             }
             catch { }
         }
