@@ -38,62 +38,57 @@ namespace AlteLix.FlyView
         /// </summary>
         private void InitializeComponent()
         {
-            {
-                this.lblOptions = new System.Windows.Forms.LinkLabel();
-                this.lblAbout = new System.Windows.Forms.LinkLabel();
-                this.SuspendLayout();
-                // 
-                // lblOptions
-                // 
-                this.lblOptions.AutoSize = true;
-                this.lblOptions.Location = new System.Drawing.Point(34, 1);
-                this.lblOptions.Name = "lblOptions";
-                this.lblOptions.Size = new System.Drawing.Size(43, 13);
-                this.lblOptions.TabIndex = 0;
-                this.lblOptions.TabStop = true;
-                this.lblOptions.Text = "Options";
-                this.lblOptions.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lblOptions_LinkClicked);
-                // 
-                // lblAbout
-                // 
-                this.lblAbout.AutoSize = true;
-                this.lblAbout.Location = new System.Drawing.Point(86, 1);
-                this.lblAbout.Name = "lblAbout";
-                this.lblAbout.Size = new System.Drawing.Size(35, 13);
-                this.lblAbout.TabIndex = 1;
-                this.lblAbout.TabStop = true;
-                this.lblAbout.Text = "About";
-                this.lblAbout.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lblAbout_LinkClicked);
-                // 
-                // IEBarModule
-                // 
-                this.AccessibleName = "FlyView for SharePoint Explorer Bar";
-                this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
-                this.BackColor = System.Drawing.Color.White;
-                this.BackgroundImage = Icons.icon_16x16;
-                this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-                this.Controls.Add(this.lblAbout);
-                this.Controls.Add(this.lblOptions);
-                this.DockPosition = AddinExpress.IE.ADXIEDockPosition.adxieDock_Bottom;
-                this.HandleShortcuts = true;
-                this.HelpText = "FlyView for SharePoint Explorer Bar";
-                this.MaxSize = 20;
-                this.MenuText = "FlyView for SharePoint Explorer Bar";
-                this.MinSize = 20;
-                this.Name = "IEBarModule";
-                this.Size = new System.Drawing.Size(247, 20);
-                this.Title = "FlyView for SharePoint Explorer Bar";
-                this.ToolButtonActiveIcon = "Icons.toolBarButtonIcon";
-                this.DocumentComplete2 += new AddinExpress.IE.ADXIEDocumentComplete2_EventHandler(this.IEBarModule_DocumentComplete2);
-                this.DocumentComplete += new AddinExpress.IE.ADXIEDocumentComplete_EventHandler(this.IEBarModule_DocumentComplete);
-                this.DownloadBegin += new AddinExpress.IE.ADXIEDownloadBegin_EventHandler(this.IEBarModule_DownloadBegin);
-                this.DownloadComplete += new AddinExpress.IE.ADXIEDownloadComplete_EventHandler(this.IEBarModule_DownloadComplete);
-                this.ResumeLayout(false);
-                this.PerformLayout();
-
-            }
-
-
+            this.lblOptions = new System.Windows.Forms.LinkLabel();
+            this.lblAbout = new System.Windows.Forms.LinkLabel();
+            this.SuspendLayout();
+            // 
+            // lblOptions
+            // 
+            this.lblOptions.AutoSize = true;
+            this.lblOptions.Location = new System.Drawing.Point(34, 1);
+            this.lblOptions.Name = "lblOptions";
+            this.lblOptions.Size = new System.Drawing.Size(43, 13);
+            this.lblOptions.TabIndex = 0;
+            this.lblOptions.TabStop = true;
+            this.lblOptions.Text = "Options";
+            this.lblOptions.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lblOptions_LinkClicked);
+            // 
+            // lblAbout
+            // 
+            this.lblAbout.AutoSize = true;
+            this.lblAbout.Location = new System.Drawing.Point(86, 1);
+            this.lblAbout.Name = "lblAbout";
+            this.lblAbout.Size = new System.Drawing.Size(35, 13);
+            this.lblAbout.TabIndex = 1;
+            this.lblAbout.TabStop = true;
+            this.lblAbout.Text = "About";
+            this.lblAbout.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lblAbout_LinkClicked);
+            // 
+            // IEBarModule
+            // 
+            this.AccessibleName = "FlyView for SharePoint Explorer Bar";
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+            this.BackColor = System.Drawing.Color.White;
+            this.BackgroundImage = Icons.icon_16x16;
+            this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.Controls.Add(this.lblAbout);
+            this.Controls.Add(this.lblOptions);
+            this.DockPosition = AddinExpress.IE.ADXIEDockPosition.adxieDock_Bottom;
+            this.HandleShortcuts = true;
+            this.HelpText = "FlyView for SharePoint Explorer Bar";
+            this.MaxSize = 20;
+            this.MenuText = "FlyView for SharePoint Explorer Bar";
+            this.MinSize = 20;
+            this.Name = "IEBarModule";
+            this.Size = new System.Drawing.Size(247, 20);
+            this.Title = "FlyView for SharePoint Explorer Bar";
+            this.ToolButtonActiveIcon = "Icons.toolBarButtonIcon";
+            this.DocumentComplete2 += new AddinExpress.IE.ADXIEDocumentComplete2_EventHandler(this.IEBarModule_DocumentComplete2);
+            this.DocumentComplete += new AddinExpress.IE.ADXIEDocumentComplete_EventHandler(this.IEBarModule_DocumentComplete);
+            this.DownloadBegin += new AddinExpress.IE.ADXIEDownloadBegin_EventHandler(this.IEBarModule_DownloadBegin);
+            this.DownloadComplete += new AddinExpress.IE.ADXIEDownloadComplete_EventHandler(this.IEBarModule_DownloadComplete);
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         /// <summary>
